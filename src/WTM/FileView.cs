@@ -11,7 +11,7 @@ using System.Xml.Serialization;
 
 namespace WTM
 {
-    public partial class FileView : UserControl
+    public partial class FileView : ViewControl
     {
         private FilesDocument fDocument;
         private DocumentBL documentBL;
@@ -47,7 +47,7 @@ namespace WTM
             this.initalize(document);
 		}
 
-        public void resize(int width, int height)
+        public override void resizeWindow(int width, int height)
         {
             this.Size = new Size(width, height);
         }

@@ -1,0 +1,15 @@
+namespace WTM
+{
+    /// <summary>
+    /// Utfallet som en FunctionResult bär.
+    /// </summary>
+    public enum Result
+    {
+        UNKNOWN,
+        OK,
+        SUCCESS,
+        ERROR,
+        FILENOTFOUND,
+        UNKNOWNERROR
+    }
+}
