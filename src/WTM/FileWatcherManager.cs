@@ -173,10 +173,8 @@ namespace WTM
                     else if (endsWithList.Count <= 0 && partedByCaption.Count <= 0)
                     {
                         FileInfo fileInfo = new FileInfo(fInfo.FullPath);
-                        // TrimEnd removes any trailing characters found in the extension's
-                        // character set, not the exact suffix, so a name like "rods.slddrw" loses
-                        // its final "s" as well.
-                        string firstSubString = fileInfo.Name.ToString().TrimEnd(fileInfo.Extension.ToCharArray());
+                        // The name without its extension, so "rods.slddrw" gives "rods".
+                        string firstSubString = Path.GetFileNameWithoutExtension(fileInfo.Name);
                         if (testPartCaption.Contains(firstSubString) && fileInfo.Extension.ToLower().Equals(".slddrw"))
                         {
 
