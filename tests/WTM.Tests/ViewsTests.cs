@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WTM.Tests
+{
+    public class ViewsTests
+    {
+        ProgramManager pm;
+        FolderView folderView;
+        TreeView tree;
+        string folder, file;
+
+        /// <summary>Starts as MainForm does with Notepad (.txt) chosen, and adds a folder with a
+        /// text file, a subfolder and a file of another type, as the add button does.</summary>
+        public ViewsTests()
+        {
+            pm = TestEnvironment.NewProgramManager();
+            Properties.Settings.Default.FileExtensions = new StringCollection { ".txt" };
+            Properties.Settings.Default.Program = new StringCollection { "Notepad" };
+            Properties.Settings.Default.Save();
+            pm.loadSettings();
+            folderView = (FolderView)pm.View_Children[1];
+            tree = Find<TreeView>(folderView, "folderTreeView");
+            // A shown tree has a handle; without one Mono raises no AfterSelect.
+            IntPtr handle = tree.Handle;
+            pm.loadTimes();
+            folder = TestEnvironment.NewFolder();
+            file = Path.Combine(folder, "a.txt");
+            File.WriteAllText(file, "a");
+            File.WriteAllText(Path.Combine(folder, "b.doc"), "b");
+            Directory.CreateDirectory(Path.Combine(folder, "sub"));
+            pm.Document_Bl.AddFileAndFolder(folder);
+        }
+
+        static T Find<T>(Control c, string name) where T : Control
+        {
+            return (T)c.Controls.Find(name, true)[0];
+        }
+
+        string[] Shown(string column)
+        {
+            return pm.Document_Bl.FileDataSet.Tables[0].Rows.Cast<DataRow>().Select(r => r[column].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void AddedFolderIsListedAndChoosingItShowsItsFiles()
+        {
+            TreeNode node = tree.Nodes[0].Nodes[0];
+            Assert.Equal(folder, node.Tag);
+            Assert.Equal(Path.Combine(folder, "sub"), node.Nodes[0].Tag);
+            pm.Document_Bl.UpdateFileTime(new FileInformationHandler(file));
+            tree.SelectedNode = node;
+            Assert.Equal(new[] { file }, Shown("Adress"));
+        }
+
+        [Fact]
+        public void ChoosingProgramTimeSwitchesTheGrid()
+        {
+            pm.Document_Bl.Document.addProgramTime("Notepad");
+            tree.SelectedNode = tree.Nodes[1];
+            Assert.Equal(new[] { "Notepad" }, Shown("Namn"));
+        }
+
+        [Fact]
+        public void RemovedFolderGivesItsTimeBackWhenAddedAgain()
+        {
+            pm.Document_Bl.UpdateFileTime(new FileInformationHandler(file));
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            folderView.removeChosenFolder(DialogResult.No);
+            Assert.Contains(folder, pm.Document_Bl.Main_Directory_Path_List);
+            folderView.removeChosenFolder(DialogResult.Yes);
+            Assert.Empty(pm.Document_Bl.Document.Folder_Path_List);
+            Assert.Empty(tree.Nodes[0].Nodes);
+            Assert.Same(tree.Nodes[0], tree.SelectedNode);
+            pm.Document_Bl.AddFileAndFolder(folder);
+            Assert.Equal(1, pm.Document_Bl.Document.getFileInformationFromPath(file, null).getTotalWorkedTime(DateTime.Today, DateTime.Today));
+        }
+
+        [Fact]
+        public void RegisteredSecondShowsInStatusView()
+        {
+            StatusView status = (StatusView)pm.View_Children[2];
+            pm.Document_Bl.UpdateFileTime(new FileInformationHandler(file));
+            Assert.Equal(file, Find<Label>(status, "fileLbl").Text);
+            Assert.Equal("00 : 00 . 01", Find<Label>(status, "timeTodayLbl").Text);
+        }
+    }
+}
