@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
@@ -44,11 +43,6 @@ namespace WTM
                     break;
             }
             rebuildTree();
-        }
-
-        public override void resizeWindow(int width, int height)
-        {
-            this.Size = new Size(width, height);
         }
 
         private void _document_DocumentChanged(object o, DocumentChangeEventArgs e)

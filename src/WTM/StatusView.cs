@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace WTM
@@ -27,11 +26,6 @@ namespace WTM
                     todayLbl.Text = "Today:";
                     break;
             }
-        }
-
-        public override void resizeWindow(int width, int height)
-        {
-            this.Size = new Size(width, height);
         }
 
         private void _document_DocumentChanged(object o, DocumentChangeEventArgs e)

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace WTM
@@ -6,8 +7,11 @@ namespace WTM
     /// Gemensam typ för vyerna i ProgramManager.View_Children, som MainForm lägger i sina paneler
     /// och storleksanpassar.
     /// </summary>
-    public abstract class ViewControl : UserControl
+    public class ViewControl : UserControl
     {
-        public abstract void resizeWindow(int width, int height);
+        public virtual void resizeWindow(int width, int height)
+        {
+            this.Size = new Size(width, height);
+        }
     }
 }
