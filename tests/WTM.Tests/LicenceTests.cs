@@ -16,7 +16,10 @@ namespace WTM.Tests
         [Fact]
         public void LicenceMenuShowsInvalidKeyAndDisabledOk()
         {
-            MainForm main = new MainForm(TestEnvironment.NewProgramManager());
+            ProgramManager programManager = TestEnvironment.NewProgramManager();
+            Properties.Settings.Default.StartBig = false;    // not shown, so no first-install Options
+            Properties.Settings.Default.Save();
+            MainForm main = new MainForm(programManager);
             string text = null;
             bool okEnabled = true;
             Timer timer = new Timer { Interval = 100 };
@@ -33,6 +36,7 @@ namespace WTM.Tests
             typeof(MainForm).GetMethod("LicensToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(main, new object[] { null, System.EventArgs.Empty });
             main.Dispose();
+            Properties.Settings.Default.Reset();
 
             Assert.StartsWith("Du har en felaktig licensnyckel.", text);
             Assert.False(okEnabled);
