@@ -82,6 +82,7 @@ namespace WTM
             this.BackColor = System.Drawing.Color.DarkGray;
             this.Controls.Add(this.folderTreeView);
             this.Controls.Add(this.buttonPnl);
+            this.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Name = "FolderView";
             this.Size = new System.Drawing.Size(250, 500);
             this.buttonPnl.ResumeLayout(false);
