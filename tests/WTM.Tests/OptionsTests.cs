@@ -128,6 +128,7 @@ namespace WTM.Tests
             };
             timer.Start();
             Application.Run();
+            timer.Dispose();
             Application.ApplicationExit -= onExit;
 
             Assert.Equal(2, step);

@@ -103,8 +103,8 @@ namespace WTM.Tests
             File.WriteAllText(part, "");
             Assert.True(waitFor(() => document.getFileInformationFromPath(part, null) != null));
             File.Move(part, renamed);
-            Assert.True(waitFor(() => document.getFileInformationFromPath(renamed, null) != null));
-            Assert.Null(document.getFileInformationFromPath(part, null));
+            Assert.True(waitFor(() => document.getFileInformationFromPath(renamed, null) != null
+                && document.getFileInformationFromPath(part, null) == null));
             File.Delete(renamed);
             Assert.True(waitFor(() => document.FileInformation_List.Count == 0));
         }
