@@ -8,10 +8,6 @@ namespace WTM.Tests
 {
     public class LicenceTests
     {
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
 
         [Fact]
         public void LicenceMenuShowsInvalidKeyAndDisabledOk()
@@ -26,10 +22,10 @@ namespace WTM.Tests
             timer.Tick += delegate
             {
                 EvaluationForm evaluation = Application.OpenForms.OfType<EvaluationForm>().FirstOrDefault();
-                if (evaluation == null || Find<RichTextBox>(evaluation, "richTextBox").Text.Length == 0) return;
+                if (evaluation == null || TestEnvironment.Find<RichTextBox>(evaluation, "richTextBox").Text.Length == 0) return;
                 timer.Stop();
-                text = Find<RichTextBox>(evaluation, "richTextBox").Text;
-                okEnabled = Find<Button>(evaluation, "oKButton").Enabled;
+                text = TestEnvironment.Find<RichTextBox>(evaluation, "richTextBox").Text;
+                okEnabled = TestEnvironment.Find<Button>(evaluation, "oKButton").Enabled;
                 evaluation.Close();
             };
             timer.Start();
@@ -50,13 +46,13 @@ namespace WTM.Tests
             bool stillOpen = false;
             activation.Shown += delegate
             {
-                Find<Button>(activation, "oKButton").PerformClick();
-                emptyMessage = Find<Label>(activation, "messageLabel").Text;
-                Find<TextBox>(activation, "keyTextBox").Text = "ABCD-1234-EFGH";
-                Find<Button>(activation, "oKButton").PerformClick();
-                keyMessage = Find<Label>(activation, "messageLabel").Text;
+                TestEnvironment.Find<Button>(activation, "oKButton").PerformClick();
+                emptyMessage = TestEnvironment.Find<Label>(activation, "messageLabel").Text;
+                TestEnvironment.Find<TextBox>(activation, "keyTextBox").Text = "ABCD-1234-EFGH";
+                TestEnvironment.Find<Button>(activation, "oKButton").PerformClick();
+                keyMessage = TestEnvironment.Find<Label>(activation, "messageLabel").Text;
                 stillOpen = activation.Visible && activation.DialogResult == DialogResult.None;
-                Find<Button>(activation, "cancelButton").PerformClick();
+                TestEnvironment.Find<Button>(activation, "cancelButton").PerformClick();
             };
 
             Assert.Equal(DialogResult.Cancel, activation.ShowDialog());

@@ -10,10 +10,6 @@ namespace WTM.Tests
 {
     public class OptionsTests
     {
-        static T find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
 
         /// <summary>A hidden main window (StartBig off, saved so loadSettings keeps it).</summary>
         static MainForm hiddenMainForm(ProgramManager programManager)
@@ -39,7 +35,7 @@ namespace WTM.Tests
                 if (box != null)
                 {
                     timer.Stop();
-                    find<Button>(box, result + "Button").PerformClick();
+                    TestEnvironment.Find<Button>(box, result + "Button").PerformClick();
                 }
             };
             timer.Start();
@@ -62,11 +58,11 @@ namespace WTM.Tests
             Options options = new Options();
             options.Shown += delegate
             {
-                foreach (ListViewItem item in find<ListView>(options, "programListView").Items)
+                foreach (ListViewItem item in TestEnvironment.Find<ListView>(options, "programListView").Items)
                 {
                     item.Checked = item.Text == "Notepad";
                 }
-                find<Button>(options, "okButton").PerformClick();
+                TestEnvironment.Find<Button>(options, "okButton").PerformClick();
             };
             Assert.Equal(DialogResult.OK, options.ShowDialog());
 
@@ -74,7 +70,7 @@ namespace WTM.Tests
             Assert.Equal(new[] { ".txt" }, Settings.Default.FileExtensions.Cast<string>());
             Assert.False(Settings.Default.FirstInstalled);
             Assert.Equal(new[] { Path.Combine(folder, "b.txt") }, pm.Document_Bl.Document.FileInformation_List.Select(f => f.FullPath));
-            Assert.Equal(new[] { ".txt" }, find<ListView>(fileView, "fileExtensionListView").Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(new[] { ".txt" }, TestEnvironment.Find<ListView>(fileView, "fileExtensionListView").Items.Cast<ListViewItem>().Select(i => i.Text));
         }
 
         [Fact]
@@ -88,9 +84,9 @@ namespace WTM.Tests
             Options options = new Options();
             options.Shown += delegate
             {
-                find<ListView>(options, "programListView").Items[0].Checked = true;
-                find<RadioButton>(options, "enRadioButton").Checked = true;
-                find<Button>(options, "cancelButton").PerformClick();
+                TestEnvironment.Find<ListView>(options, "programListView").Items[0].Checked = true;
+                TestEnvironment.Find<RadioButton>(options, "enRadioButton").Checked = true;
+                TestEnvironment.Find<Button>(options, "cancelButton").PerformClick();
             };
             Assert.Equal(DialogResult.Cancel, options.ShowDialog());
 
@@ -142,7 +138,7 @@ namespace WTM.Tests
             clickMenu(main, "OmBridariaToolStripMenuItem");
 
             AboutBox1 about = Application.OpenForms.OfType<AboutBox1>().Single();
-            Assert.Equal("Version " + typeof(Program).Assembly.GetName().Version, find<Label>(about, "labelVersion").Text);
+            Assert.Equal("Version " + typeof(Program).Assembly.GetName().Version, TestEnvironment.Find<Label>(about, "labelVersion").Text);
             about.Close();
         }
     }

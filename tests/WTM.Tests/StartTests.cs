@@ -10,10 +10,6 @@ namespace WTM.Tests
 {
     public class StartTests
     {
-        static T find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
 
         [Fact]
         public void SavedSettingsAndTheProgramListLoadThroughUserSettings()
@@ -59,7 +55,7 @@ namespace WTM.Tests
             ProgramManager pm = TestEnvironment.NewProgramManager();
             pm.loadSettings();
             Settings.Default.Program.Add("SolidWorks");
-            ListView extensions = find<ListView>(pm.View_Children[0], "fileExtensionListView");
+            ListView extensions = TestEnvironment.Find<ListView>(pm.View_Children[0], "fileExtensionListView");
             Assert.Empty(extensions.Items);
 
             pm.loadTimes();
@@ -87,11 +83,11 @@ namespace WTM.Tests
 
             miniWTM mini = new miniWTM(pm.Document_Bl);
             mini.refresh(pm.Document_Bl.Main_Directory_Path_List);
-            TextBox today = find<TextBox>(mini, "todayTxtBx"), total = find<TextBox>(mini, "totalTimeTxtBx");
+            TextBox today = TestEnvironment.Find<TextBox>(mini, "todayTxtBx"), total = TestEnvironment.Find<TextBox>(mini, "totalTimeTxtBx");
             Assert.Equal("00 : 01 . 01", today.Text);
             Assert.Equal("02 : 01 . 01", total.Text);
 
-            find<ComboBox>(mini, "FolderNamesComboBox").SelectedItem = new DirectoryInfo(second).Name;
+            TestEnvironment.Find<ComboBox>(mini, "FolderNamesComboBox").SelectedItem = new DirectoryInfo(second).Name;
             Assert.Equal("00 : 00 . 01", today.Text);
             Assert.Equal("01 : 00 . 01", total.Text);
         }

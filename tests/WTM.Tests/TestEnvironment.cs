@@ -29,6 +29,12 @@ namespace WTM.Tests
             return Program.Program_Manager;
         }
 
+        /// <summary>The control of that name inside the parent.</summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
         /// <summary>A new empty folder under the system's temp folder.</summary>
         public static string NewFolder()
         {

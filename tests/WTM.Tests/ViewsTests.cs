@@ -25,7 +25,7 @@ namespace WTM.Tests
             Properties.Settings.Default.Save();
             pm.loadSettings();
             folderView = (FolderView)pm.View_Children[1];
-            tree = Find<TreeView>(folderView, "folderTreeView");
+            tree = TestEnvironment.Find<TreeView>(folderView, "folderTreeView");
             // A shown tree has a handle; without one Mono raises no AfterSelect.
             IntPtr handle = tree.Handle;
             pm.loadTimes();
@@ -37,10 +37,6 @@ namespace WTM.Tests
             pm.Document_Bl.AddFileAndFolder(folder);
         }
 
-        static T Find<T>(Control c, string name) where T : Control
-        {
-            return (T)c.Controls.Find(name, true)[0];
-        }
 
         string[] Shown(string column)
         {
@@ -86,8 +82,8 @@ namespace WTM.Tests
         {
             StatusView status = (StatusView)pm.View_Children[2];
             pm.Document_Bl.UpdateFileTime(new FileInformationHandler(file));
-            Assert.Equal(file, Find<Label>(status, "fileLbl").Text);
-            Assert.Equal("00 : 00 . 01", Find<Label>(status, "timeTodayLbl").Text);
+            Assert.Equal(file, TestEnvironment.Find<Label>(status, "fileLbl").Text);
+            Assert.Equal("00 : 00 . 01", TestEnvironment.Find<Label>(status, "timeTodayLbl").Text);
         }
     }
 }
