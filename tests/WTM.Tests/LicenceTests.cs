@@ -12,10 +12,7 @@ namespace WTM.Tests
         [Fact]
         public void LicenceMenuShowsInvalidKeyAndDisabledOk()
         {
-            ProgramManager programManager = TestEnvironment.NewProgramManager();
-            Properties.Settings.Default.StartBig = false;    // not shown, so no first-install Options
-            Properties.Settings.Default.Save();
-            MainForm main = new MainForm(programManager);
+            MainForm main = TestEnvironment.HiddenMainForm(TestEnvironment.NewProgramManager());
             string text = null;
             bool okEnabled = true;
             Timer timer = new Timer { Interval = 100 };
@@ -32,7 +29,6 @@ namespace WTM.Tests
             typeof(MainForm).GetMethod("LicensToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(main, new object[] { null, System.EventArgs.Empty });
             main.Dispose();
-            Properties.Settings.Default.Reset();
 
             Assert.StartsWith("Du har en felaktig licensnyckel.", text);
             Assert.False(okEnabled);

@@ -11,14 +11,6 @@ namespace WTM.Tests
     public class OptionsTests
     {
 
-        /// <summary>A hidden main window (StartBig off, saved so loadSettings keeps it).</summary>
-        static MainForm hiddenMainForm(ProgramManager programManager)
-        {
-            Settings.Default.StartBig = false;
-            Settings.Default.Save();
-            return new MainForm(programManager);
-        }
-
         static void clickMenu(MainForm main, string item)
         {
             ToolStripItem menuItem = (ToolStripItem)typeof(MainForm).GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
@@ -103,7 +95,7 @@ namespace WTM.Tests
         [Fact]
         public void QuitNoKeepsTheProgramAndYesEndsIt()
         {
-            MainForm main = hiddenMainForm(TestEnvironment.NewProgramManager());
+            MainForm main = TestEnvironment.HiddenMainForm(TestEnvironment.NewProgramManager());
             int step = 0;
             bool exited = false;
             EventHandler onExit = delegate { exited = true; };
@@ -134,7 +126,7 @@ namespace WTM.Tests
         [Fact]
         public void AboutShowsTheAssemblyVersion()
         {
-            MainForm main = hiddenMainForm(TestEnvironment.NewProgramManager());
+            MainForm main = TestEnvironment.HiddenMainForm(TestEnvironment.NewProgramManager());
             clickMenu(main, "OmBridariaToolStripMenuItem");
 
             AboutBox1 about = Application.OpenForms.OfType<AboutBox1>().Single();

@@ -29,6 +29,17 @@ namespace WTM.Tests
             return Program.Program_Manager;
         }
 
+        /// <summary>
+        /// A main window that is not shown (StartBig off, saved so loadSettings keeps it), so no
+        /// first-start Options opens.
+        /// </summary>
+        public static MainForm HiddenMainForm(ProgramManager programManager)
+        {
+            Properties.Settings.Default.StartBig = false;
+            Properties.Settings.Default.Save();
+            return new MainForm(programManager);
+        }
+
         /// <summary>The control of that name inside the parent.</summary>
         public static T Find<T>(Control parent, string name) where T : Control
         {
