@@ -213,6 +213,7 @@ namespace WTM
             // 
             this.dataColumn1.Caption = "V";
             this.dataColumn1.ColumnName = "V";
+            this.dataColumn1.DataType = typeof(bool);
             // 
             // dataColumn2
             // 

@@ -428,8 +428,9 @@ namespace WTM
                     }
                     else
                     {
-                        fDocument.changeProgramIsCheckedStatus(fileDataGridView.Rows[e.RowIndex].Cells["FilePath"].Value.ToString(), checkStatus);
+                        fDocument.changeProgramIsCheckedStatus(fileDataGridView.Rows[e.RowIndex].Cells["FileName"].Value.ToString(), checkStatus);
                     }
+                    fileDataGridView.EndEdit();
                     refreshList();
                 }
             }

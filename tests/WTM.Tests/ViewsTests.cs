@@ -3,6 +3,7 @@ using System.Collections.Specialized;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -23,7 +24,7 @@ namespace WTM.Tests
             Properties.Settings.Default.FileExtensions = new StringCollection { ".txt" };
             Properties.Settings.Default.Program = new StringCollection { "Notepad" };
             Properties.Settings.Default.Save();
-            pm.loadSettings();
+            TestEnvironment.HiddenMainForm(pm);
             folderView = (FolderView)pm.View_Children[1];
             tree = TestEnvironment.Find<TreeView>(folderView, "folderTreeView");
             // A shown tree has a handle; without one Mono raises no AfterSelect.
@@ -75,6 +76,34 @@ namespace WTM.Tests
             Assert.Same(tree.Nodes[0], tree.SelectedNode);
             pm.Document_Bl.AddFileAndFolder(folder);
             Assert.Equal(1, pm.Document_Bl.Document.getFileInformationFromPath(file, null).getTotalWorkedTime(DateTime.Today, DateTime.Today));
+        }
+
+        [Fact]
+        public void ClickOnAVBoxInEditFlipsItsTickAndKeepsTheRows()
+        {
+            pm.Document_Bl.UpdateFileTime(new FileInformationHandler(file));
+            pm.Document_Bl.Document.addProgramTime("Notepad");
+            DataGridView grid = TestEnvironment.Find<DataGridView>(pm.View_Children[0], "fileDataGridView");
+            IntPtr handle = grid.Handle;
+            TextBox marked = TestEnvironment.Find<TextBox>(pm.View_Children[0], "markedFileTimeTxtBx");
+            MethodInfo contentClick = typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            // Först filen i mappen, sedan programtiden.
+            foreach (TreeNode node in new[] { tree.Nodes[0].Nodes[0], tree.Nodes[1] })
+            {
+                tree.SelectedNode = node;
+                object name = grid.Rows[0].Cells["FileName"].Value;
+                foreach (bool ticked in new[] { false, true })
+                {
+                    // Ett klick på rutan: cellen går i redigering och klicket kommer medan den är det.
+                    grid.CurrentCell = grid.Rows[0].Cells["CheckStatus"];
+                    grid.BeginEdit(false);
+                    contentClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["CheckStatus"].Index, 0) });
+
+                    Assert.Equal(new[] { name }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FileName"].Value));
+                    Assert.Equal(ticked, grid.Rows[0].Cells["CheckStatus"].Value);
+                    Assert.Equal(ticked ? "00 : 00 . 01" : "", marked.Text);
+                }
+            }
         }
 
         [Fact]
