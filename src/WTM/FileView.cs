@@ -171,6 +171,7 @@ namespace WTM
             try
             {
                 this.fileExtensionListView.Items.Clear(); 
+                this.fileExtensionListView.Groups.Clear();
                 // The chosen extensions are cleared with the items, so no stale names stay marked.
                 selectedListViewItems.Clear();
                 ListViewGroup lvg;

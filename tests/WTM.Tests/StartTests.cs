@@ -55,12 +55,20 @@ namespace WTM.Tests
             ProgramManager pm = TestEnvironment.NewProgramManager();
             pm.loadSettings();
             Settings.Default.Program.Add("SolidWorks");
+            Settings.Default.Program.Add("Notepad");
             ListView extensions = TestEnvironment.Find<ListView>(pm.View_Children[0], "fileExtensionListView");
             Assert.Empty(extensions.Items);
 
             pm.loadTimes();
 
+            Assert.Equal(new[] { ".sldprt", ".sldasm", ".slddrw", ".txt" }, extensions.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+            // Inställningarna tar bort Notepad: listan byggs om hel under SolidWorks rubrik.
+            Settings.Default.Program.Remove("Notepad");
+            pm.OnOptionsChanged();
+
             Assert.Equal(new[] { ".sldprt", ".sldasm", ".slddrw" }, extensions.Items.Cast<ListViewItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "SolidWorks" }, extensions.Groups.Cast<ListViewGroup>().Select(g => g.Header));
         }
 
         [Fact]
