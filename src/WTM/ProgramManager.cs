@@ -68,6 +68,9 @@ namespace WTM
         /// </summary>
         public bool loadTimes()
         {
+            // FileView bygger sin lista med filändelser innan dokumentet laddas, så att filvyn
+            // visar filerna redan när dokumentet första gången fyller vyerna.
+            OnOptionsChanged();
             FunctionResult result = document_Bl.Load();
             if (result.Function_result != Result.SUCCESS)
             {
@@ -75,8 +78,6 @@ namespace WTM
             }
             document_Bl.searchAndAddFoldersAndFiles();
             time_Register_Handler.start();
-            // FileView bygger sin lista med filändelser först här.
-            OnOptionsChanged();
             return true;
         }
 

@@ -72,6 +72,30 @@ namespace WTM.Tests
         }
 
         [Fact]
+        public void StartWithATimedFileShowsItsRowInTheFileGrid()
+        {
+            ProgramManager pm = TestEnvironment.NewProgramManager();
+            pm.loadSettings();
+            Settings.Default.Program.Add("Notepad");
+            Settings.Default.FileExtensions.Add(".txt");
+            string folder = TestEnvironment.NewFolder(), file = Path.Combine(folder, "notes.txt");
+            File.WriteAllText(file, "");
+            pm.Document_Bl.Load();
+            pm.Document_Bl.AddFileAndFolder(folder);
+            pm.Document_Bl.UpdateFileTime(new FileInformationHandler(file));
+            pm.closing();
+
+            Program.Program_Manager = pm = new ProgramManager();
+            MainForm main = TestEnvironment.HiddenMainForm(pm);
+            DataGridView grid = TestEnvironment.Find<DataGridView>(main, "fileDataGridView");
+            // Ett visat rutnät har ett handtag; utan det binder Mono inga rader.
+            IntPtr handle = grid.Handle;
+            pm.loadTimes();
+
+            Assert.Equal(new object[] { file }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["FilePath"].Value));
+        }
+
+        [Fact]
         public void MiniWindowShowsTodayAndTotalForAllFoldersAndForTheChosenOne()
         {
             ProgramManager pm = TestEnvironment.NewProgramManager();
