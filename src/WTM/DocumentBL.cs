@@ -118,10 +118,9 @@ namespace WTM
                     main_Directory_Path_List.Add(s);
                     foreach (String ss in document.Folder_Path_List)
                     {
-                        // This is a plain prefix test, so a folder whose path merely starts with
-                        // another folder's path, without a separator, also counts as nested and is
-                        // dropped.
-                        if (s.StartsWith(ss) && !s.Equals(ss))
+                        // The prefix ends with a separator, so a sibling such as "work2" beside
+                        // "work" is not taken as nested.
+                        if (s.StartsWith(ss + Path.DirectorySeparatorChar) && !s.Equals(ss))
                         {
                             main_Directory_Path_List.Remove(s);
                             break;
@@ -138,15 +137,15 @@ namespace WTM
         }
         
         /// <summary>
-        /// The folder test is a prefix match on the full path, so files in every subfolder are
-        /// counted too.
+        /// The folder test is a prefix match on the full path up to a separator, so files in every
+        /// subfolder are counted too, but not those of a sibling folder such as "work2".
         /// </summary>
         public int getTotalTimeOfFiles(String currentDirectoryPath, DateTime fromDate, DateTime toDate)
         {
             int totalTime = 0;
             foreach (FileInformationHandler fI in document.FileInformation_List)
             {
-                if (fI.FullPath.StartsWith(currentDirectoryPath))
+                if (fI.FullPath.StartsWith(currentDirectoryPath + Path.DirectorySeparatorChar))
                 {
                     totalTime += fI.getTotalWorkedTime(fromDate, toDate);
                 }
@@ -227,8 +226,9 @@ namespace WTM
                 ds.Tables[0].Rows.Clear();
                 foreach (FileInformationHandler tmpfileInf in document.FileInformation_List)
                 {
-                    // An empty path means every tracked file is eligible.
-                    if (Path.GetDirectoryName(tmpfileInf.FullPath).StartsWith(currentPath) || currentPath.Equals(""))
+                    // An empty path means every tracked file is eligible. Otherwise the file lies in
+                    // the folder or below it; a sibling folder such as "work2" doesn't count.
+                    if ((Path.GetDirectoryName(tmpfileInf.FullPath) + Path.DirectorySeparatorChar).StartsWith(currentPath + Path.DirectorySeparatorChar) || currentPath.Equals(""))
                     {
                         // Files with no time inside the chosen date range get no row, but they
                         // still add to the folder and today totals below.
@@ -491,8 +491,7 @@ namespace WTM
         {
             if (FileListChanged != null)
             {
-                // Listeners receive 0 as the sender, not this object.
-                FileListChanged(0, e);
+                FileListChanged(o, e);
             }
         }
 
@@ -501,7 +500,7 @@ namespace WTM
         {
             if (FolderChanged != null)
             {
-                FolderChanged(0, e);
+                FolderChanged(o, e);
             }
         }
     }

@@ -43,9 +43,9 @@ namespace WTM
             int sum = 0;
             foreach (KeyValuePair<DateTime, int> kvp in file_Information.Worked_time)
             {
-                // The bounds are compared to dates at midnight, so a bound that carries a time of
-                // day can leave out entries from its own day.
-                if (kvp.Key.Date >= timeFrom && kvp.Key.Date <= timeTo)
+                // The dates are compared, so a start bound that carries a time of day still takes
+                // in its own day.
+                if (kvp.Key.Date >= timeFrom.Date && kvp.Key.Date <= timeTo)
                 { sum += kvp.Value; }
             }
             return sum;

@@ -44,6 +44,7 @@ namespace WTM
 		{
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(Properties.Settings.Default.Language);
             InitializeComponent();
+            this.documentBL = Program.Program_Manager.Document_Bl;
             this.initalize(document);
 		}
 
@@ -76,11 +77,13 @@ namespace WTM
         {
             try
             {
-                // In file mode only the extension list is rebuilt, since reloadFileExtensionList
-                // does not reload the grid. Program mode reloads the grid.
+                // In file mode the extension list is rebuilt first, and the grid is then reloaded
+                // with it, since reloadFileExtensionList does not reload the grid. Program mode
+                // reloads the grid.
                 if (file_time_viewed)
                 {
                     reloadFileExtensionList();
+                    refreshList();
                 }
                 else
                 {

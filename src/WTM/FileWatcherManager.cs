@@ -162,7 +162,7 @@ namespace WTM
                     }
                       
                     //Only one string or file can be the end of the caption
-                    if (testPartCaption.EndsWith(new FileInfo(fInfo.FullPath).Name) && partedByCaption.Count <= 0)
+                    if (testPartCaption.EndsWith(new FileInfo(fInfo.FullPath).Name))
                     {
                         endsWithList.Add(fInfo);
                      }
@@ -370,14 +370,11 @@ namespace WTM
                if (!fpath.Equals("") && Directory.Exists(fpath))
                {
                    FileSystemWatcher newFile_watcher = new FileSystemWatcher(fpath);
-                   // Events are enabled before the handlers are attached, so a change in that
-                   // short window raises no handled event.
-                   newFile_watcher.EnableRaisingEvents = true;
                    newFile_watcher.IncludeSubdirectories = true;
 
-                   // Only name and folder name changes are watched, so writes to file contents do
-                   // not raise Changed events.
-                   newFile_watcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName; 
+                   // Name and folder name changes are watched, and writes to file contents raise
+                   // Changed events.
+                   newFile_watcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.DirectoryName | NotifyFilters.LastWrite; 
 
                    newFile_watcher.Changed += new FileSystemEventHandler(
                       Program.Program_Manager.Time_Register_Handler.fileSystemWatcher_Changed);
@@ -387,6 +384,9 @@ namespace WTM
                      Program.Program_Manager.Time_Register_Handler.newFileSystemWatcher_Renamed);
                    newFile_watcher.Deleted += new FileSystemEventHandler(
                      Program.Program_Manager.Time_Register_Handler.fileSystemWatcher_Deleted);
+                   // Events are enabled only once the filter and the handlers are set, so no
+                   // early change is lost.
+                   newFile_watcher.EnableRaisingEvents = true;
 
                    // A newly built watcher is never equal to one already in the list, so this
                    // check always adds it.

@@ -135,9 +135,11 @@ namespace WTM
                 if (Directory.Exists(folderPath))
                 {
                     // Listing is tried up to five times. Setting j to 5 ends the loop after a pass
-                    // with no exception. A failing pass starts the whole folder again.
+                    // with no exception. A failing pass starts the whole folder again, so the
+                    // files it had added are taken out first.
                     for (int j = 0; j < 5; j++)
                     {
+                        int addedBefore = addedFileInformations.Count;
                         try
                         {
                             foreach (String p in Directory.GetFiles(folderPath))
@@ -152,6 +154,7 @@ namespace WTM
                         }
                         catch (Exception)
                         {
+                            addedFileInformations.RemoveRange(addedBefore, addedFileInformations.Count - addedBefore);
                         }
                     }
 
@@ -207,8 +210,9 @@ namespace WTM
                     for (int i = 0; i < histroyList.Count; i++)
                     {
                         // A history entry whose file exists and matches a newly added file gives
-                        // its stored time to a new handler. The entry then leaves the history, and
-                        // i is stepped back so the next entry isn't skipped.
+                        // its stored time to a new handler. The entry then leaves the history, as
+                        // does one whose file is gone, and i is stepped back so the next entry
+                        // isn't skipped.
                         if (File.Exists(histroyList[i].FullPath))
                         {
                             FileInformationHandler fileInformationHandler = getFileInformationFromPath(histroyList[i].FullPath, newAddedFileInformationHandlers);
@@ -224,6 +228,7 @@ namespace WTM
                         else
                         {
                             histroyList.Remove(histroyList[i]);
+                            i--;
                         }
                     }
                     SaveFiles(historyFileName, histroyList);
@@ -277,9 +282,9 @@ namespace WTM
                 List<FILEINFORMATION> temp = new List<FILEINFORMATION>();
                 foreach (String fPath in Folder_Path_List)
                 {
-                    // Prefix match: every listed folder whose path starts with removePath is
-                    // removed.
-                    if (fPath.StartsWith(removePath))
+                    // Prefix match: removePath and every listed folder below it is removed, but not
+                    // a sibling such as "work2" beside "work".
+                    if ((fPath + Path.DirectorySeparatorChar).StartsWith(removePath + Path.DirectorySeparatorChar))
                     {
                         if (folder_path_list.Remove(fPath))
                         {
@@ -445,7 +450,7 @@ namespace WTM
                 {
                     // The file list is written only if the folder list was written. Program times
                     // are written either way, and only that last write decides whether SUCCESS is
-                    // returned.
+                    // returned. The guard stays set until all three are written.
                     if (SaveFolders(seriFolderName, folder_path_list))
                     {
                         List<FILEINFORMATION> fileInfos = new List<FILEINFORMATION>();
@@ -453,10 +458,7 @@ namespace WTM
                         {
                             fileInfos.Add(fIH.File_Information);
                         }
-                        if (SaveFiles(seriFileName, fileInfos))
-                        {
-                            IS_SAVING = false;
-                        }
+                        SaveFiles(seriFileName, fileInfos);
                     }
                     List<FILEINFORMATION> fileInfos2 = new List<FILEINFORMATION>();
                     foreach (FileInformationHandler fIH in Program_Time_List)
@@ -673,14 +675,15 @@ namespace WTM
             try
             {
                 // The rename has already happened on disk, so the new path is what exists. Paths
-                // are matched as substrings, and every occurrence of oldPath is replaced.
+                // are matched as substrings ending in a separator, so a sibling such as "work2"
+                // beside "work" is left alone, and every occurrence of oldPath is replaced.
                 if (Directory.Exists(newPath))
                 {
 
                     List<string> folderCopy = new List<string>(folder_path_list);
                     foreach (String path in folderCopy)
                     {
-                        if (path.Contains(oldPath))
+                        if ((path + Path.DirectorySeparatorChar).Contains(oldPath + Path.DirectorySeparatorChar))
                         {
                             // The entry is replaced in place, so the list keeps its order.
                             folder_path_list[folder_path_list.IndexOf(path)] = path.Replace(oldPath, newPath);
@@ -690,7 +693,7 @@ namespace WTM
                     List<FileInformationHandler> fileinfoCopy = new List<FileInformationHandler>(FileInformation_List);
                     foreach (FileInformationHandler fi in fileinfoCopy)
                     {
-                        if (fi.FullPath.Contains(oldPath))
+                        if (fi.FullPath.Contains(oldPath + Path.DirectorySeparatorChar))
                         {
                             FileInformationHandler temp = getFileInformationFromPath(fi.FullPath, null);
                             if (temp != null)
@@ -745,11 +748,11 @@ namespace WTM
         public void resetTimeForFilesInFolder(String folderPath)
         {
             // Loops over a copy because resetFileTime may remove the entry. Files in subfolders
-            // are reset too, since the directory is matched by prefix.
+            // are reset too, since the directory is matched by prefix up to a separator.
             foreach (FileInformationHandler fIH in FileInformation_List)
             {
                 String dirName = Path.GetDirectoryName(fIH.FullPath);
-                if (dirName.StartsWith(folderPath))
+                if ((dirName + Path.DirectorySeparatorChar).StartsWith(folderPath + Path.DirectorySeparatorChar))
                 {
                     resetFileTime(fIH);
                 }
@@ -796,7 +799,7 @@ namespace WTM
         {
             if (DocumentChanged != null)
             {
-                DocumentChanged(0, e);
+                DocumentChanged(o, e);
             }
         }
 
@@ -805,7 +808,7 @@ namespace WTM
         {
             if (DocumentSaved != null)
             {
-                DocumentSaved(0, e);
+                DocumentSaved(o, e);
             }
         }
 

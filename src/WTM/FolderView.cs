@@ -101,7 +101,7 @@ namespace WTM
                     nodes[mainPath] = mainNode;
                     foreach (string path in folders)
                     {
-                        if (path.StartsWith(mainPath) && !nodes.ContainsKey(path))
+                        if (path.StartsWith(mainPath + Path.DirectorySeparatorChar) && !nodes.ContainsKey(path))
                         {
                             TreeNode parent;
                             if (!nodes.TryGetValue(Path.GetDirectoryName(path), out parent))

@@ -81,11 +81,11 @@ namespace WTM
                         String selectedFolder = FolderNamesComboBox.SelectedItem.ToString();
                         refresh(document_BL.Main_Directory_Path_List);
                         // Reselects the folder holding the last updated file. Matching is by path
-                        // prefix, so if several listed folders match, the last one in the list
-                        // wins.
+                        // prefix up to a separator, so a sibling such as "work2" doesn't match
+                        // "work".
                         if (document_BL.Document.Last_Updated_File != null)
                             foreach (String mainFolder in document_BL.Main_Directory_Path_List)
-                                if (document_BL.Document.Last_Updated_File.StartsWith(mainFolder))
+                                if (document_BL.Document.Last_Updated_File.StartsWith(mainFolder + Path.DirectorySeparatorChar))
                                     FolderNamesComboBox.SelectedItem =
                                         new DirectoryInfo(mainFolder).Name;
                     }
@@ -228,6 +228,11 @@ namespace WTM
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            // A closed mini window stops listening to the document, which lives on.
+            if (disposing)
+            {
+                document_BL.Document.DocumentChanged -= new DocumentChangedEventHandler(FilesDocument_DocumentChanged);
             }
             base.Dispose(disposing);
         }

@@ -39,13 +39,19 @@ namespace WTM.Tests
             pm.Document_Bl.AddFileAndFolder(folder);
             pm.Document_Bl.UpdateFileTime(pm.Document_Bl.getFileInformationList()[0]);
             pm.Document_Bl.Document.addProgramTime("Notepad");
+            // A DocumentSaved handler that saves again is turned away, once for each of the three files.
+            int saved = 0;
+            pm.Document_Bl.Document.DocumentSaved += delegate { if (++saved < 10) pm.Document_Bl.Save(); };
             pm.closing();
+            Assert.Equal(3, saved);
 
             DocumentBL loaded = new DocumentBL();
             loaded.Load();
 
             Assert.Equal(new[] { folder }, loaded.Main_Directory_Path_List);
             Assert.Equal(1, loaded.getTotalTimeOfFiles(folder, DateTime.Today, DateTime.Today));
+            // A range from a time of day takes in that whole day.
+            Assert.Equal(1, loaded.getTotalTimeOfFiles(folder, DateTime.Today.AddHours(12), DateTime.Today));
             Assert.Equal("Notepad", loaded.Document.Program_Time_List.Single().FullPath);
         }
 

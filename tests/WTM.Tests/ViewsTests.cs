@@ -14,10 +14,11 @@ namespace WTM.Tests
         ProgramManager pm;
         FolderView folderView;
         TreeView tree;
-        string folder, file;
+        string folder, file, subFile;
 
         /// <summary>Starts as MainForm does with Notepad (.txt) chosen, and adds a folder with a
-        /// text file, a subfolder and a file of another type, as the add button does.</summary>
+        /// text file, a subfolder with another and a file of another type, as the add button
+        /// does.</summary>
         public ViewsTests()
         {
             pm = TestEnvironment.NewProgramManager();
@@ -35,6 +36,8 @@ namespace WTM.Tests
             File.WriteAllText(file, "a");
             File.WriteAllText(Path.Combine(folder, "b.doc"), "b");
             Directory.CreateDirectory(Path.Combine(folder, "sub"));
+            subFile = Path.Combine(folder, "sub", "c.txt");
+            File.WriteAllText(subFile, "c");
             pm.Document_Bl.AddFileAndFolder(folder);
         }
 
@@ -56,6 +59,35 @@ namespace WTM.Tests
         }
 
         [Fact]
+        public void SiblingFolderWhoseNameBeginsWithTheFolderNameStandsApart()
+        {
+            string sibling = folder + "2", siblingFile = Path.Combine(sibling, "s.txt");
+            Directory.CreateDirectory(sibling);
+            File.WriteAllText(siblingFile, "s");
+            pm.Document_Bl.AddFileAndFolder(sibling);
+            pm.Document_Bl.UpdateFileTime(new FileInformationHandler(file));
+            pm.Document_Bl.UpdateFileTime(new FileInformationHandler(siblingFile));
+
+            Assert.Equal(new[] { folder, sibling }, pm.Document_Bl.Main_Directory_Path_List);
+            Assert.Equal(new object[] { folder, sibling }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Tag));
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Assert.Equal(new[] { file }, Shown("Adress"));
+            Assert.Equal(1, pm.Document_Bl.Total_Time_Today);
+            Assert.Equal(1, pm.Document_Bl.getTotalTimeOfFiles(folder, DateTime.Today, DateTime.Today));
+            pm.Document_Bl.RemoveFolder(folder);
+            Assert.Equal(new[] { sibling }, pm.Document_Bl.Main_Directory_Path_List);
+        }
+
+        [Fact]
+        public void FileViewOfTheDocumentShowsTheTotals()
+        {
+            FileView view = new FileView(pm.Document_Bl.Document);
+            pm.Document_Bl.UpdateFileTime(new FileInformationHandler(file));
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Assert.Equal("00 : 00 . 01", TestEnvironment.Find<TextBox>(view, "todayTxtBx").Text);
+        }
+
+        [Fact]
         public void ChoosingProgramTimeSwitchesTheGrid()
         {
             pm.Document_Bl.Document.addProgramTime("Notepad");
@@ -66,6 +98,7 @@ namespace WTM.Tests
         [Fact]
         public void RemovedFolderGivesItsTimeBackWhenAddedAgain()
         {
+            pm.Document_Bl.UpdateFileTime(new FileInformationHandler(subFile));
             pm.Document_Bl.UpdateFileTime(new FileInformationHandler(file));
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
             folderView.removeChosenFolder(DialogResult.No);
@@ -76,6 +109,12 @@ namespace WTM.Tests
             Assert.Same(tree.Nodes[0], tree.SelectedNode);
             pm.Document_Bl.AddFileAndFolder(folder);
             Assert.Equal(1, pm.Document_Bl.Document.getFileInformationFromPath(file, null).getTotalWorkedTime(DateTime.Today, DateTime.Today));
+
+            // A deleted file ahead of it in the history doesn't keep the next file's time away.
+            pm.Document_Bl.RemoveFolder(folder);
+            File.Delete(file);
+            pm.Document_Bl.AddFileAndFolder(folder);
+            Assert.Equal(1, pm.Document_Bl.Document.getFileInformationFromPath(subFile, null).getTotalWorkedTime(DateTime.Today, DateTime.Today));
         }
 
         [Fact]
