@@ -64,12 +64,12 @@ namespace WTM
                         is_system_disk = true;
                     }
 
-                    // A disk whose SerialNumber is null throws here, and the whole call then ends
-                    // in the panic result.
-                    WTM.Storage.HardDisksId.Add(properties["SerialNumber"].Value.ToString());
-                    information_list.Add("SerialNumber: " + properties["SerialNumber"].Value.ToString());
+                    // A disk that reports no SerialNumber (a virtual or removable disk) gets an
+                    // empty one, so the scan goes on to the other disks.
+                    WTM.Storage.HardDisksId.Add(Convert.ToString(properties["SerialNumber"].Value));
+                    information_list.Add("SerialNumber: " + Convert.ToString(properties["SerialNumber"].Value));
                     if (is_system_disk)
-                        WTM.Storage.SystemHardDiskId = properties["SerialNumber"].Value.ToString();
+                        WTM.Storage.SystemHardDiskId = Convert.ToString(properties["SerialNumber"].Value);
 
                     // WMI reports Index as uint32, so this unboxing cast works only with exactly
                     // uint.

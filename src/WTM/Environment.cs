@@ -65,8 +65,9 @@ namespace WTM
         static public string GetCustomMessage(string customMessage)
         {
             // Rows.Find needs the table's primary key to be language then message key. It returns
-            // null when no row matches, so an unknown key or language throws here.
-            return Storage.TextTable.Rows.Find(new object[] { Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName, customMessage })["Text"].ToString();
+            // null when no row matches, and an unknown key or language then gives the key itself.
+            System.Data.DataRow row = Storage.TextTable.Rows.Find(new object[] { Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName, customMessage });
+            return row == null ? customMessage : row["Text"].ToString();
         }
 
     }

@@ -77,6 +77,7 @@ namespace WTM
                 if (!program_Manager.loadTimes())
                 {
                     Application.Exit();
+                    return;
                 }
 
             // Created only after loadTimes. The tray and menu handlers assume mini is not null

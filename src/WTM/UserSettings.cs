@@ -138,7 +138,11 @@ namespace WTM
         {
             string fileToBeCopiedFromStart = Application.StartupPath+"\\" + fileName;
             // The copy overwrites an existing file, so edits to the copy in the data folder are
-            // lost on every load.
+            // lost on every load. Hidden is cleared first, since a hidden file can't be overwritten.
+            if (System.IO.File.Exists(common_files_path + fileName))
+            {
+                System.IO.File.SetAttributes(common_files_path + fileName, FileAttributes.Archive);
+            }
             System.IO.File.Copy(fileToBeCopiedFromStart, common_files_path + fileName, true);
                
              // The copy is marked hidden, and setting the attributes this way also clears any
