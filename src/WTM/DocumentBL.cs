@@ -337,7 +337,7 @@ namespace WTM
         /// Salary is per hour, so 7200 seconds at 150 per hour gives 300.00; the format follows the
         /// current culture.
         /// </summary>
-        public String calculateS(int salary, int timeInSeconds)
+        public String calculateSalary(int salary, int timeInSeconds)
         {
             double moneyPerSec = salary / 3600.0;
             double sum = moneyPerSec * timeInSeconds;
@@ -479,8 +479,8 @@ namespace WTM
                     folderName = dir.Name;
                 }
         
-                ExcelExport excelX = new ExcelExport(file_dataSet.Tables[0].DefaultView, fromDate, Settings.Default.DateTo, 0, folderName);
-                excelX.exportTableToExcel();
+                ExcelExport excelExport = new ExcelExport(file_dataSet.Tables[0].DefaultView, fromDate, Settings.Default.DateTo, 0, folderName);
+                excelExport.exportTableToExcel();
             }
             }
             catch (Exception) { }

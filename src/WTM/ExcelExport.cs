@@ -71,7 +71,7 @@ namespace WTM
                     ws.Cells[row, 5] = drv["Adress"].ToString();
                     if (salary > 0)
                     {
-                        ws.Cells[row, 6] = documentBL.calculateS(salary, seconds);
+                        ws.Cells[row, 6] = documentBL.calculateSalary(salary, seconds);
                     }
                     row++;
                 }
@@ -82,7 +82,7 @@ namespace WTM
             ws.Cells[row + 1, 3] = DocumentBL.formatTime(sum);
             if (salary > 0)
             {
-                ws.Cells[row + 1, 6] = documentBL.calculateS(salary, sum);
+                ws.Cells[row + 1, 6] = documentBL.calculateSalary(salary, sum);
             }
 
             app.Visible = true;

@@ -605,8 +605,8 @@ namespace WTM
             pausTimeTxtBx.Text = Properties.Settings.Default.PausTime.ToString();
             int salary = Properties.Settings.Default.Salary;
             string fullPath = "";
-            string timeToDisplayInForm = "";
-            string timeToDisplayInForm2 = "";
+            string todayTimeText = "";
+            string totalTimeText = "";
             int directoryTime = 0;
             int todayTime = 0;
 
@@ -628,21 +628,21 @@ namespace WTM
                 }
 
                 // CalculateMoney switches all three totals between formatted time and the value
-                // that calculateS computes from Salary.
+                // that calculateSalary computes from Salary.
                 if (Properties.Settings.Default.CalculateMoney)
                 {
-                    markedFileTimeTxtBx.Text = this.documentBL.calculateS(salary, this.documentBL.Checked_total);
-                    timeToDisplayInForm = this.documentBL.calculateS(salary, todayTime);
-                    timeToDisplayInForm2 = this.documentBL.calculateS(salary, directoryTime);
+                    markedFileTimeTxtBx.Text = this.documentBL.calculateSalary(salary, this.documentBL.Checked_total);
+                    todayTimeText = this.documentBL.calculateSalary(salary, todayTime);
+                    totalTimeText = this.documentBL.calculateSalary(salary, directoryTime);
                 }
                 else
                 {
                     markedFileTimeTxtBx.Text = DocumentBL.formatTime(this.documentBL.Checked_total);
-                    timeToDisplayInForm = DocumentBL.formatTime(todayTime);
-                    timeToDisplayInForm2 = DocumentBL.formatTime(directoryTime);
+                    todayTimeText = DocumentBL.formatTime(todayTime);
+                    totalTimeText = DocumentBL.formatTime(directoryTime);
                 }
-                todayTxtBx.Text = timeToDisplayInForm;
-                totalTimeTxtBx.Text = timeToDisplayInForm2;
+                todayTxtBx.Text = todayTimeText;
+                totalTimeTxtBx.Text = totalTimeText;
             }
             catch (Exception)
             {

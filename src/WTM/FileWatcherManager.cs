@@ -188,12 +188,12 @@ namespace WTM
                 // the longest file name comes first.
                 if (endsWithList.Count > 0)
                 {
-                    endsWithList.Sort(CompareFileInformationHandler2);
+                    endsWithList.Sort(CompareFileInformationHandlerLongFirst);
                     return endsWithList[0];
                 }
                 else if (partedByCaption.Count > 0)
                 {
-                    partedByCaption.Sort(CompareFileInformationHandler2);
+                    partedByCaption.Sort(CompareFileInformationHandlerLongFirst);
                     return partedByCaption[0];
                 }
                 
@@ -251,7 +251,7 @@ namespace WTM
        /// Sorts by descending file name length, then by descending ordinal name order, so with
        /// "ab.sldprt" and "abc.sldprt" the longer name comes first; null entries sort first.
        /// </summary>
-       static int CompareFileInformationHandler2(FileInformationHandler fIH_1, FileInformationHandler fIH_2)
+       static int CompareFileInformationHandlerLongFirst(FileInformationHandler fIH_1, FileInformationHandler fIH_2)
        {
            // If both FileInformationHandler are null return 0
            if (fIH_1 == null)

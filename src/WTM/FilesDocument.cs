@@ -437,15 +437,15 @@ namespace WTM
             File.Delete(this.program_time_file_name);
             OnDocumentChanged(this, new DocumentChangeEventArgs(Change.FolderRemoved));
         }
-        private bool IS_SAVING = false;
+        private bool is_saving = false;
 
         public FunctionResult Save()
         {
             // Guards against Save being re-entered, for example from a DocumentSaved handler. A
             // nested call returns UNKNOWNERROR and writes nothing.
-            if (!IS_SAVING)
+            if (!is_saving)
             {
-                IS_SAVING = true;
+                is_saving = true;
                 try
                 {
                     // The file list is written only if the folder list was written. Program times
@@ -460,22 +460,22 @@ namespace WTM
                         }
                         SaveFiles(seriFileName, fileInfos);
                     }
-                    List<FILEINFORMATION> fileInfos2 = new List<FILEINFORMATION>();
+                    List<FILEINFORMATION> programTimeInfos = new List<FILEINFORMATION>();
                     foreach (FileInformationHandler fIH in Program_Time_List)
                     {
-                        fileInfos2.Add(fIH.File_Information);
+                        programTimeInfos.Add(fIH.File_Information);
                     }
-                    if (SaveFiles(program_time_file_name, fileInfos2))
+                    if (SaveFiles(program_time_file_name, programTimeInfos))
                     {
-                        IS_SAVING = false;
+                        is_saving = false;
                         return new FunctionResult(Result.SUCCESS);
                     }
 
-                    IS_SAVING = false;
+                    is_saving = false;
                 }
                 catch (Exception)
                 {
-                    IS_SAVING = false;
+                    is_saving = false;
                 }
 
                 
@@ -495,13 +495,13 @@ namespace WTM
                     // file.
                     File.SetAttributes(fileName, FileAttributes.Archive);
                 }
-                using (FileStream fs2 = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None))
+                using (FileStream fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write, FileShare.None))
                 {
                     BinaryFormatter writer = new BinaryFormatter();
-                    writer.Serialize(fs2, paths);
+                    writer.Serialize(fileStream, paths);
                     // The stream is closed before the attributes are set. The later Dispose from
                     // using then does nothing.
-                    fs2.Close();
+                    fileStream.Close();
                     File.SetAttributes(fileName, FileAttributes.Hidden | FileAttributes.Archive);
                 }
                 OnDocumentSaved(this, EventArgs.Empty);

@@ -262,7 +262,7 @@ namespace WTM
             this.Load += new System.EventHandler(this.MainForm_Load);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.MainForm_Paint);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainForm_FormClosing);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
             this.splitContainer1.ResumeLayout(false);
             this.NotifyIconContextMenuStrip.ResumeLayout(false);
             this.panel2.ResumeLayout(false);

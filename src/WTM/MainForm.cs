@@ -111,7 +111,7 @@ namespace WTM
          */
         private void stängToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if(changeTextLanguage() == DialogResult.Yes)
+            if(askToQuit() == DialogResult.Yes)
                 Application.Exit();
         }   // slut stängToolStripMenuItem_Click
         /**
@@ -162,7 +162,7 @@ namespace WTM
         /**
          * Huvudformerns resize-event: resizar de ingående vyerna
          */
-        private void Form1_Resize(object sender, EventArgs e)
+        private void MainForm_Resize(object sender, EventArgs e)
         {
             // Tells ProgramManager whether the main window is minimized.
             if (this.WindowState == FormWindowState.Minimized){
@@ -176,7 +176,7 @@ namespace WTM
                
 
 
-        }// slut Form1_Resize
+        }// slut MainForm_Resize
 
         private void resize()
         {
@@ -313,7 +313,7 @@ namespace WTM
 
         private void avslutaWTM1308ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (changeTextLanguage() == DialogResult.Yes)
+            if (askToQuit() == DialogResult.Yes)
                 Application.Exit();
 
         }
@@ -341,7 +341,7 @@ namespace WTM
         /**
          * Frågar om programmet ska avslutas, på valt språk
          */
-        private DialogResult changeTextLanguage()
+        private DialogResult askToQuit()
         {
             // Only "sv" and "en" get a prompt. Any other language returns No, so the application
             // does not exit.

@@ -111,7 +111,7 @@ namespace WTM
                 // Clearing the items also clears the selection, so the check below always selects
                 // the "all" entry after a refresh.
                 FolderNamesComboBox.Items.Clear();
-                FolderNamesComboBox.Items.Add(changeTextLanguage());
+                FolderNamesComboBox.Items.Add(allFoldersText());
                 foreach (String max_directory_Path in folderPaths)
                 {
                     DirectoryInfo max_directory_Info =
@@ -119,7 +119,7 @@ namespace WTM
                     FolderNamesComboBox.Items.Add(max_directory_Info.Name);
                 }
                 if (FolderNamesComboBox.SelectedItem == null)
-                    FolderNamesComboBox.SelectedItem = changeTextLanguage();
+                    FolderNamesComboBox.SelectedItem = allFoldersText();
                 showTime();
             }
             catch (Exception)
@@ -136,7 +136,7 @@ namespace WTM
             {
                 String comboBoxText = "";
                 // A null selection throws here, and the catch leaves both boxes unchanged.
-                if (FolderNamesComboBox.SelectedItem.ToString().Equals(changeTextLanguage()))
+                if (FolderNamesComboBox.SelectedItem.ToString().Equals(allFoldersText()))
                 {
                     int todayTimeSum = 0;
                     int totalTimeSum = 0;
@@ -193,7 +193,7 @@ namespace WTM
             catch (Exception) { };
         }
 
-        private string changeTextLanguage()
+        private string allFoldersText()
         {
             // Any language other than "sv" falls back to the English text.
             switch (Properties.Settings.Default.Language)

@@ -91,7 +91,7 @@ namespace WTM.Properties
             set { this["PausTime"] = value; }
         }
 
-        /// <summary>Timlön, används av DocumentBL.calculateS.</summary>
+        /// <summary>Timlön, används av DocumentBL.calculateSalary.</summary>
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0")]
         public int Salary
