@@ -461,7 +461,7 @@ namespace WTM
                 DateTime fromDate = Settings.Default.DateFrom;
                 // An unset start date (year 1) is replaced by the earliest recorded date among the
                 // shown files.
-                if (Settings.Default.DateFrom.Date.Equals(new DateTime(1, 1, 1)))
+                if (Settings.Default.DateFrom.Date.Equals(DateTime.MinValue))
                 {
                     fromDate = getFirstSavedDate();
                 }

@@ -492,7 +492,7 @@ namespace WTM
                 this.ToDateTP.Enabled = false;
                 // With the range off, the time shown covers everything from the first possible
                 // date up to today.
-                Properties.Settings.Default["DateFrom"] = new DateTime(1, 1, 1);
+                Properties.Settings.Default["DateFrom"] = DateTime.MinValue;
                 Properties.Settings.Default["DateTo"] = DateTime.Today;
             }
             refreshList();

@@ -66,7 +66,7 @@ namespace WTM
             // The list is rebuilt on every call, so it only ever holds files found locked during
             // this pass.
             opened_files_list.Clear();
-            bool temp = false;
+            bool anyFileOpen = false;
 
             string attributes;
             foreach (FileInformationHandler fInfo in _fileInformationList)
@@ -121,12 +121,12 @@ namespace WTM
                         opened_files_list.Add(fInfo);
                     }
 
-                    temp = true;
+                    anyFileOpen = true;
                 }
                 catch (SystemException) { }
 
             }
-            return temp;
+            return anyFileOpen;
         }
         /// <summary>
         /// Find the file that is active in SolidWorks-window

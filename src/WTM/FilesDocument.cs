@@ -279,7 +279,7 @@ namespace WTM
             bool changed = false;
             try
             {
-                List<FILEINFORMATION> temp = new List<FILEINFORMATION>();
+                List<FILEINFORMATION> newHistory = new List<FILEINFORMATION>();
                 foreach (String fPath in Folder_Path_List)
                 {
                     // Prefix match: removePath and every listed folder below it is removed, but not
@@ -297,7 +297,7 @@ namespace WTM
                                 {
                                     if (fIH.Worked_time.Count > 0)
                                     {
-                                        temp.Add(fIH.File_Information);
+                                        newHistory.Add(fIH.File_Information);
                                     }
                                     fileInformation_List.Remove(fIH);
                                 }
@@ -309,15 +309,14 @@ namespace WTM
                 {
                     return false;
                 }
-                List<FILEINFORMATION> list = new List<FILEINFORMATION>();
-                list = LoadFiles(historyFileName);
+                List<FILEINFORMATION> list = LoadFiles(historyFileName);
                 // Merge rule: the removed entries replace history entries with the same path, and
                 // all other history entries are kept. If the history can't be read, only the
                 // removed entries are written.
                 if (list != null)
                 {
                     List<FILEINFORMATION> listHelp = new List<FILEINFORMATION>(list);
-                    foreach (FILEINFORMATION fI in temp)
+                    foreach (FILEINFORMATION fI in newHistory)
                     {
                         foreach (FILEINFORMATION fI2 in listHelp)
                         {
@@ -327,9 +326,9 @@ namespace WTM
                             }
                         }
                     }
-                    temp.AddRange(list);
+                    newHistory.AddRange(list);
                 }
-                SaveFiles(historyFileName, temp);
+                SaveFiles(historyFileName, newHistory);
                 Save();
                 OnDocumentChanged(this, new DocumentChangeEventArgs(Change.FolderRemoved));
                 OnDocumentChanged(this, new DocumentChangeEventArgs(Change.File));
@@ -363,14 +362,14 @@ namespace WTM
         {
             try
             {
-                List<FILEINFORMATION> temp = new List<FILEINFORMATION>();
+                List<FILEINFORMATION> newHistory = new List<FILEINFORMATION>();
                 foreach (FileInformationHandler fIH in FileInformation_List)
                 {
                     if (!Properties.Settings.Default.FileExtensions.Contains((new FileInfo(fIH.FullPath)).Extension.ToLower()))
                     {
                         if (fIH.Worked_time.Count > 0)
                         {
-                            temp.Add(fIH.File_Information);
+                            newHistory.Add(fIH.File_Information);
                         }
                         fileInformation_List.Remove(fIH);
                     }
@@ -378,12 +377,11 @@ namespace WTM
 
                 // Same merge as in RemoveFolder. This method neither saves the file list nor
                 // raises DocumentChanged.
-                List<FILEINFORMATION> list = new List<FILEINFORMATION>();
-                list = LoadFiles(historyFileName);
+                List<FILEINFORMATION> list = LoadFiles(historyFileName);
                 if (list != null)
                 {
                     List<FILEINFORMATION> listHelp = new List<FILEINFORMATION>(list);
-                    foreach (FILEINFORMATION fI in temp)
+                    foreach (FILEINFORMATION fI in newHistory)
                     {
                         foreach (FILEINFORMATION fI2 in listHelp)
                         {
@@ -393,9 +391,9 @@ namespace WTM
                             }
                         }
                     }
-                    temp.AddRange(list);
+                    newHistory.AddRange(list);
                 }
-                SaveFiles(historyFileName, temp);
+                SaveFiles(historyFileName, newHistory);
             }
             catch (Exception)
             {
@@ -407,7 +405,6 @@ namespace WTM
             try
             {
                 List<FILEINFORMATION> histroyList = LoadFiles(historyFileName);
-                List<FILEINFORMATION> copy = new List<FILEINFORMATION>(histroyList);
                 foreach (FILEINFORMATION fI in histroyList)
                 {
                     if (fI.Worked_time.Count < 0)
@@ -660,7 +657,7 @@ namespace WTM
 
         private List<String> LoadFolders(String fileName)
         {
-            List<String> output = new List<string>();
+            List<String> output;
             using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 BinaryFormatter binaryFormatter = new BinaryFormatter();

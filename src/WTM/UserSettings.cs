@@ -191,7 +191,7 @@ namespace WTM
                                      }
 
                                      //Put the datalist of the program in the tag element of the ListViewItem
-                                     listViewItem.Tag = (object)listOfInputData;
+                                     listViewItem.Tag = listOfInputData;
                                      //Add the item to the list
                                      listViewItem_List.Add(listViewItem);
                                      break;

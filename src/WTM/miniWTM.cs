@@ -45,11 +45,9 @@ namespace WTM
             {
                 // Places the form 50 px inside the bottom-right corner of the primary working
                 // area. For example, a 1920x1040 area and a 200x100 form give (1670, 890).
-                Rectangle tmp = Screen.PrimaryScreen.WorkingArea;
-                int right = tmp.Right;
-                int bottom = tmp.Bottom;
-                this.DesktopLocation = new Point(right - this.Size.Width - 50,
-                    bottom - this.Size.Height - 50);
+                Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
+                this.DesktopLocation = new Point(workingArea.Right - this.Size.Width - 50,
+                    workingArea.Bottom - this.Size.Height - 50);
             }
             catch(Exception) { }
         }
@@ -153,7 +151,7 @@ namespace WTM
                 {
                     // Find returns the first path whose folder name equals the selection. If
                     // nothing matches, the boxes keep their old values.
-                    comboBoxText = (String)document_BL.Main_Directory_Path_List.Find(findDirectoryPath);
+                    comboBoxText = document_BL.Main_Directory_Path_List.Find(findDirectoryPath);
                     if(comboBoxText != null)
                     {
                         todayTxtBx.Text = DocumentBL.formatTime(document_BL.getTotalTimeOfFiles(comboBoxText, DateTime.Today, DateTime.Today));
